@@ -4,7 +4,7 @@ public class playerMovement : MonoBehaviour
 {
 
     [SerializeField] private float speed = 12;
-    private float downForce = 19;
+    private float jumpForce = 19;
     private Rigidbody2D rb;
     private BoxCollider2D collide;
     [SerializeField] AudioSource JumpSound;
@@ -31,7 +31,7 @@ public class playerMovement : MonoBehaviour
             JumpSound.Play();
             // Jump sets vertical velocity outright rather than adding, so the jump height is the
             // same from any fall speed.
-            rb.velocity = new Vector2(rb.velocity.x, downForce);
+            rb.velocity = new Vector2(rb.velocity.x, jumpForce);
 
            
         }
