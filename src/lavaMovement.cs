@@ -12,14 +12,14 @@ public class lavaMovement : MonoBehaviour
     void Start()
     {
         rb = GetComponent<Rigidbody2D>();
-        StartCoroutine(PlatformUp());
+        StartCoroutine(LavaUp());
     }
     
     /// <summary>
     /// Runs once: velocity rises by 0.12 a single time and the wait ends the coroutine without
     /// repeating.
     /// </summary>
-    IEnumerator PlatformUp()
+    IEnumerator LavaUp()
     {
         rb.velocity = new Vector2(rb.velocity.x, rb.velocity.y + 0.12f);
         yield return new WaitForSeconds(secondSpawn);
