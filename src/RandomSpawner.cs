@@ -13,20 +13,20 @@ public class RandomSpawner : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(FruitSpawn());
+        StartCoroutine(PlatformSpawn());
     }
 
-    IEnumerator FruitSpawn()
+    IEnumerator PlatformSpawn()
     {
         
         while (true)
         {
             
             // Float Range, so x lies between minTrans and maxTrans inclusive.
-            float spawned = Random.Range(minTrans, maxTrans);
+            float spawnX = Random.Range(minTrans, maxTrans);
 
             // Spawns at the spawner's height.
-            Vector3 spawnedPosition = new Vector3(spawned, transform.position.y);
+            Vector3 spawnedPosition = new Vector3(spawnX, transform.position.y);
             var spawnObject = Instantiate(prefab, spawnedPosition, Quaternion.identity);
 
             // Width 3 to 9 and height 2 to 9 multiply the prefab's size.
