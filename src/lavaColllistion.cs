@@ -21,7 +21,7 @@ public class lavaColllistion : MonoBehaviour
         {
             Die();
             death.Play();
-            Invoke("GmGo", 1f);
+            Invoke("GameOver", 1f);
             
         }
     }
@@ -37,7 +37,7 @@ public class lavaColllistion : MonoBehaviour
     {
         SceneManager.LoadScene(SceneManager.GetActiveScene().name);
     }
-    void GmGo()
+    void GameOver()
     {
         gameManager.gameOver();
     }
